@@ -1,7 +1,7 @@
 namespace SilverlightApplication3.Web
 {
     using System.ComponentModel.DataAnnotations;
-    using System.Data;
+    using System.Data.Entity;
     using System.Linq;
     using System.Web.DomainServices.Providers;
     using System.Web.Ria;

@@ -1,104 +1,12 @@
 namespace SilverlightApplication3.Web {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
-    
-    /// <summary>
-    /// No Metadata Documentation available.
-    /// </summary>
-    public class ChinookEntities : ObjectContext {
-        private ObjectSet<Album> _Albums;
-        
-        private ObjectSet<Artist> _Artists;
-        
-        private ObjectSet<Track> _Tracks;
-
-        /// <summary>
-        /// Initializes a new ChinookEntities object using the connection string found in the 'ChinookEntities' section of the application configuration file.
-        /// </summary>
-        public ChinookEntities() : 
-                base("name=ChinookEntities", "ChinookEntities") {
-            this.ContextOptions.LazyLoadingEnabled = true;
-        }
-        
-        /// <summary>
-        /// Initialize a new ChinookEntities object.
-        /// </summary>
-        public ChinookEntities(string connectionString) : 
-                base(connectionString, "ChinookEntities") {
-            this.ContextOptions.LazyLoadingEnabled = true;
-        }
-        
-        /// <summary>
-        /// Initialize a new ChinookEntities object.
-        /// </summary>
-        public ChinookEntities(EntityConnection connection) : 
-                base(connection, "ChinookEntities") {
-            this.ContextOptions.LazyLoadingEnabled = true;
-        }
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Album> Albums {
-            get {
-                if ((this._Albums == null)) {
-                    this._Albums = base.CreateObjectSet<Album>("Albums");
-                }
-                return this._Albums;
-            }
-        }
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Artist> Artists {
-            get {
-                if ((this._Artists == null)) {
-                    this._Artists = base.CreateObjectSet<Artist>("Artists");
-                }
-                return this._Artists;
-            }
-        }
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public ObjectSet<Track> Tracks {
-            get {
-                if ((this._Tracks == null)) {
-                    this._Tracks = base.CreateObjectSet<Track>("Tracks");
-                }
-                return this._Tracks;
-            }
-        }
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public void AddToAlbums(Album album) {
-            base.AddObject("Albums", album);
-        }
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public void AddToArtists(Artist artist) {
-            base.AddObject("Artists", artist);
-        }
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public void AddToTracks(Track track) {
-            base.AddObject("Tracks", track);
-        }
-    }
     
     /// <summary>
     /// No Metadata Documentation available.
